@@ -13,6 +13,7 @@ namespace Tests
                 + "2192992a274fc1a836ba3c23a3feebbd454d4423643ce80e2a9ac94fa54ca49f", "abc".GetHash(false));
             Assert.Equal("abc".GetHash(true), "abc".GetHash());
             Assert.NotEqual("abc".GetHash(false), "abc".GetHash());
+            Assert.NotEqual("caf\u00e9".GetHash(false), "caf\u00e8".GetHash(false));
             Assert.Throws<ArgumentNullException>(() => ((string)null).GetHash());
         }
     }

@@ -12,6 +12,7 @@ namespace Tests
         {
             Assert.Equal(DayOfWeek.Friday, "Friday".ConvertToType(typeof(DayOfWeek)));
             Assert.Equal(5, "5".ConvertToType(typeof(int?)));
+            Assert.Equal(DayOfWeek.Friday, "Friday".ConvertToType(typeof(DayOfWeek?)));
             Assert.Equal(7, "x".ConvertToType(typeof(int), 7));
 
             var original = CultureInfo.CurrentCulture;

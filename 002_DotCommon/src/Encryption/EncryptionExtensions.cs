@@ -26,9 +26,8 @@ namespace DotCommon.Encryption
             }
 
             string salt = withSalt ? Salt : string.Empty;
-            // ASCII encoding turns each non-ASCII character into '?', so inputs differing only in
-            // such characters hash alike.
-            byte[] data = Encoding.ASCII.GetBytes(input + salt);
+            // UTF-8 keeps non-ASCII characters distinct and gives ASCII text the same bytes as ASCII.
+            byte[] data = Encoding.UTF8.GetBytes(input + salt);
             SHA512Managed shaM = new SHA512Managed();
             data = shaM.ComputeHash(data);
 

@@ -12,16 +12,16 @@ namespace DotCommon.Reflection
                 return value;
             }
 
-            if (targetType.IsEnum)
-            {
-                return Enum.Parse(targetType, value);
-            }
-
-            // Nullable types are unwrapped first because ChangeType cannot target Nullable<T>
-            // directly.
+            // Nullable types are unwrapped first, so a nullable enum parses as its enum and ChangeType,
+            // which cannot target Nullable<T> directly, gets the underlying type.
             if (targetType.IsNullable())
             {
                 targetType = Nullable.GetUnderlyingType(targetType);
+            }
+
+            if (targetType.IsEnum)
+            {
+                return Enum.Parse(targetType, value);
             }
 
             // Parsing uses the invariant culture, so "1.5" converts the same on every machine; a
