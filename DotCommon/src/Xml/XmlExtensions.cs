@@ -10,9 +10,7 @@ namespace DotCommon.Xml
     {
         public static void Validate(this XDocument xdoc, params XmlReader[] schemaReaders)
         {
-            // The cast picks the string overload, which would otherwise be ambiguous against the
-            // params array.
-            xdoc.Validate((string)null, schemaReaders);
+            xdoc.Validate(null, schemaReaders);
         }
 
         public static void Validate(this XDocument xdoc, string nameSpace, params XmlReader[] schemaReaders)
